@@ -213,7 +213,7 @@ namespace TestMaze
             var y_val = IMath.SnapUnit(Math.Pow(10.0, (1.0 - x_val / 20.0 - 1.0) * 5.0));
             var y_txt = IType.ToStringReal(y_val, 6);
             labelDecay.Text = string.Format("Decay: {0}", y_txt);
-            bAg.dqn.mTrainer.LearningRate = y_val;
+            bAg.dqn.mTrainer.L2Decay = y_val;
         }
 
         //! 가치할인률 갱신
