@@ -61,7 +61,7 @@ namespace TestMaze
             var y = nowPosY + (a == Action.Up ? -1 : a == Action.Down ? 1 : 0);
             var reward = 0.0;
             var end = false;
-            if (x < 0 || x >= 5 || y < 0 || y >= 5 || maze[y, x] == 1) reward = -1;
+            if (x < 0 || x >= 5 || y < 0 || y >= 5 || maze[y, x] == 1) reward = -0.1;
             else
             {
                 nowPosX = x;

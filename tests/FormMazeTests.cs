@@ -1,4 +1,3 @@
-using Neon;
 using System;
 using System.IO;
 using System.Linq;
