@@ -45,7 +45,11 @@ namespace TestMaze.Tests
             typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { EventArgs.Empty });
         }
 
-        double Q(int row, int col) => QAction(row, col).reward;
+        //! 작업 스레드가 age 만큼 학습할 때까지 화면 메시지를 처리하며 기다린다
+        void WaitForAge(int age, int tries)
+        {
+            for (int i = 0; i < tries && form.bAg.dqn.age < age; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
 
         (int action, double reward) QAction(int row, int col)
         {
@@ -81,7 +85,7 @@ namespace TestMaze.Tests
             Open();
             Click("buttonRun");
             Assert.Equal("Stop", Get("buttonRun").Text);
-            for (int i = 0; i < 500 && form.bAg.dqn.age < 300; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            WaitForAge(300, 500);
             Click("buttonRun");
             Assert.Equal("Run", Get("buttonRun").Text);
             System.Threading.Thread.Sleep(50);
@@ -166,7 +170,7 @@ namespace TestMaze.Tests
             Open();
             var layer = form.bAg.dqn.mNet.layers[0];
             Click("buttonClearNet");
-            for (int i = 0; i < 25; i++) Assert.Equal(0.0, Q(i / 5, i % 5));
+            for (int i = 0; i < 25; i++) Assert.Equal(0.0, QAction(i / 5, i % 5).reward);
             Click("buttonFRandom");
             Assert.Contains(layer.weight.Cast<double>(), w => w != 0);
             Assert.All(layer.bias, b => Assert.Equal(0.0, b));
@@ -229,7 +233,7 @@ namespace TestMaze.Tests
             Open();
             Slide("trackBarLearningRate", 8);
             Click("buttonRun");
-            for (int i = 0; i < 6000 && form.bAg.dqn.age < 50000; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            WaitForAge(50000, 6000);
             Click("buttonRun");
             int row = 0, col = 0;
             for (int n = 0; n < 8; n++)
