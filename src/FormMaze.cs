@@ -67,7 +67,7 @@ namespace TestMaze
             {
                 if (runTest)
                 {
-                    bAg.OnPredict();
+                    lock (bAg) bAg.OnPredict();
                     refreshCount++;
 
                     // Strictly greater, so a redraw comes every refreshGap + 1 predictions; at 0
@@ -251,14 +251,14 @@ namespace TestMaze
         //! 리셋버튼 이벤트
         private void onClickReset(object sender, EventArgs e)
         {
-            bAg.OnReset();
+            lock (bAg) bAg.OnReset();
             panelMaze.Refresh();
         }
 
         //! 1스탭 동작
         private void onClickStep(object sender, EventArgs e)
         {
-            bAg.OnPredict();
+            lock (bAg) bAg.OnPredict();
             panelMaze.Refresh();
         }
 
@@ -385,47 +385,47 @@ namespace TestMaze
         //! 이동 버튼 이벤트 - Up
         private void buttonMoveUp_Click(object sender, EventArgs e)
         {
-            bAg.OnAction(Action.Up);
+            lock (bAg) bAg.OnAction(Action.Up);
             panelMaze.Refresh();
         }
 
         //! 이동 버튼 이벤트 - Down
         private void buttonMoveDown_Click(object sender, EventArgs e)
         {
-            bAg.OnAction(Action.Down);
+            lock (bAg) bAg.OnAction(Action.Down);
             panelMaze.Refresh();
         }
 
         //! 이동 버튼 이벤트 - Left
         private void buttonMoveLeft_Click(object sender, EventArgs e)
         {
-            bAg.OnAction(Action.Left);
+            lock (bAg) bAg.OnAction(Action.Left);
             panelMaze.Refresh();
         }
 
         //! 이동 버튼 이벤트 - Right
         private void buttonMoveRight_Click(object sender, EventArgs e)
         {
-            bAg.OnAction(Action.Right);
+            lock (bAg) bAg.OnAction(Action.Right);
             panelMaze.Refresh();
         }
 
         //! 넷지우기 버튼 이벤트
         private void buttonClearNet_Click(object sender, EventArgs e)
         {
-            bAg.dqn.mNet.init_filter();
+            lock (bAg) bAg.dqn.mNet.init_filter();
         }
 
         //! 전체 랜덤 버튼 이벤트
         private void buttonFRandom_Click(object sender, EventArgs e)
         {
-            bAg.dqn.mNet.random_filter(random, true, false);
+            lock (bAg) bAg.dqn.mNet.random_filter(random, true, false);
         }
 
         //! 스칼라 랜덤 버튼 이벤트
         private void buttonBRandom_Click(object sender, EventArgs e)
         {
-            bAg.dqn.mNet.random_filter(random, false, true);
+            lock (bAg) bAg.dqn.mNet.random_filter(random, false, true);
         }
 
         //! Gamma 스크롤바 이벤트
