@@ -301,7 +301,7 @@ namespace TestMaze
                     var y = i * 300 / 5 + 30;
                     // The 60 px pen width turns this 60 px horizontal line into a filled square
                     // that covers the whole cell.
-                    e.Graphics.DrawLine(dPen2, new Point((int)x - 30, (int)y), new Point((int)x + 30, (int)y));
+                    e.Graphics.DrawLine(dPen2, new Point(x - 30, y), new Point(x + 30, y));
                 }
             }
 
@@ -309,14 +309,14 @@ namespace TestMaze
             {
                 var x = bAg.nowPosX * 300 / 5 + 30;
                 var y = bAg.nowPosY * 300 / 5 + 30;
-                e.Graphics.DrawLine(dPenA, new Point((int)x - 10, (int)y), new Point((int)x + 10, (int)y));
+                e.Graphics.DrawLine(dPenA, new Point(x - 10, y), new Point(x + 10, y));
             }
 
             // 목적지를 출력
             {
                 var x = bAg.goalPosX * 300 / 5 + 30;
                 var y = bAg.goalPosY * 300 / 5 + 30;
-                e.Graphics.DrawLine(dPenB, new Point((int)x - 10, (int)y), new Point((int)x + 10, (int)y));
+                e.Graphics.DrawLine(dPenB, new Point(x - 10, y), new Point(x + 10, y));
             }
 
             // 다음 유도선을 출력
@@ -335,10 +335,10 @@ namespace TestMaze
                     var t = tmp[qq.action];
                     // The mark runs from 20 to 30 px out from the cell centre toward the chosen
                     // neighbour, so it does not cover the value text.
-                    var ipt1 = new Point((int)(x + t.X * 20), (int)(y + t.Y * 20));
-                    var ipt2 = new Point((int)(x + t.X * 30), (int)(y + t.Y * 30));
+                    var ipt1 = new Point(x + t.X * 20, y + t.Y * 20);
+                    var ipt2 = new Point(x + t.X * 30, y + t.Y * 30);
                     e.Graphics.DrawLine(dPen1, ipt1, ipt2);
-                    e.Graphics.DrawString(ss, dFont, dBrush, new Point((int)x - 15, (int)y - 6));
+                    e.Graphics.DrawString(ss, dFont, dBrush, new Point(x - 15, y - 6));
                 }
 
             // The info label is refreshed on every repaint, so it keeps pace with the panel
