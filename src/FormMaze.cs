@@ -233,10 +233,10 @@ namespace TestMaze
         {
             // The window is the slider value times ten, so it ranges from 0 to 200 and the middle
             // setting of 10 gives 100.
-            var x_val = (double)((int)(trackBarRecent.Value * 10.0));
+            var x_val = trackBarRecent.Value * 10;
             var y_txt = IType.ToStringReal(x_val, 6);
             labelRecent.Text = string.Format("Recent: {0}", y_txt);
-            bAg.dqn.recent_window = (int)x_val;
+            bAg.dqn.recent_window = x_val;
         }
 
         //! 폼 종료시 호출
